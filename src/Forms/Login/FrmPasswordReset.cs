@@ -1,6 +1,3 @@
-using Garretor.Dispenser.Core;
-using Garretor.Dispenser.Core.Logging;
-using Garretor.Dispenser.WinForm;
 using Garretor.Extensions.Windows.Forms;
 using Garretor.Internationalization;
 using Garretor.User.Enums;

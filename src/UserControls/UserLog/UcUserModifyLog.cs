@@ -1,0 +1,8 @@
+using Garretor.Windows;
+
+namespace Garretor.User.UI.UserControls.UserLog
+{
+    public class UcUserModifyLog : ThemeUserControl
+    {
+    }
+}
