@@ -17,6 +17,14 @@
 
 static Display *display;
 static unsigned char pending[256];
+static int caps_before;
+
+static int caps_locked(Display *dpy)
+{
+    XkbStateRec xkb;
+    XkbGetState(dpy, XkbUseCoreKbd, &xkb);
+    return (xkb.locked_mods & LockMask) != 0;
+}
 
 static Display *get_display(void)
 {
@@ -61,6 +69,8 @@ void keybd_event(int vk, unsigned char scan, unsigned int flags, unsigned int ex
     if (!dpy || sym == NoSymbol || !(code = XKeysymToKeycode(dpy, sym)))
         return;
     int down = !(flags & KEYEVENTF_KEYUP);
+    if (down && (vk & 0xFF) == VK_CAPITAL)
+        caps_before = caps_locked(dpy);
     pending[vk & 0xFF] = down;
     XTestFakeKeyEvent(dpy, code, down, CurrentTime);
     XFlush(dpy);
@@ -78,11 +88,7 @@ short GetKeyState(int vk)
     XQueryKeymap(dpy, keys);
     if ((keys[code / 8] & (1 << (code % 8))) && !pending[vk & 0xFF])
         state |= (short)0x8000;
-    if (vk == VK_CAPITAL) {
-        XkbStateRec xkb;
-        XkbGetState(dpy, XkbUseCoreKbd, &xkb);
-        if (((xkb.locked_mods & LockMask) != 0) != pending[VK_CAPITAL])
-            state |= 1;
-    }
+    if (vk == VK_CAPITAL && (pending[VK_CAPITAL] ? caps_before : caps_locked(dpy)))
+        state |= 1;
     return state;
 }
