@@ -79,7 +79,12 @@ namespace Garretor.User.UI.Tests
         /// <summary>
         /// Clicks a button of the form as a person does.
         /// </summary>
-        public static void Click(Control form, string name) => Post(() => ((Button)form.Controls.Find(name, true).Single()).PerformClick());
+        public static void Click(Control form, string name)
+        {
+            var button = Run(() => (Button)form.Controls.Find(name, true).Single());
+            WaitUntil(() => button.CanSelect);
+            Post(() => button.PerformClick());
+        }
 
         public static void WaitUntil(Func<bool> condition, int milliseconds = 15000)
         {
