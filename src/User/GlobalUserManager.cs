@@ -230,7 +230,7 @@ namespace Garretor.User
 
         // The three fields of the decrypted password text (role, password, flag), or null when
         // it can't be decrypted.
-        private static string[] PasswordFields(UserEntity user)
+        internal static string[] PasswordFields(UserEntity user)
         {
             var fields = user.Password.DesDecrypt(user.PasswordChange.ToGregorianDateTimeString("yyyyMMddHHmmss")).Split('#');
             return fields.Length == 3 ? fields : null;

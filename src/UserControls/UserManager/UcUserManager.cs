@@ -958,7 +958,7 @@ namespace Garretor.User.UI.UserControls.UserManager
         /// <param name="minValue"></param>
         /// <param name="maxValue"></param>
         /// <returns></returns>
-        private static int NextSecureNumber(int minValue, int maxValue)
+        internal static int NextSecureNumber(int minValue, int maxValue)
         {
             using (var rng = RandomNumberGenerator.Create())
             {
