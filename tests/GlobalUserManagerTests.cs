@@ -13,10 +13,10 @@ namespace Garretor.User.UI.Tests
         public void LoginChecksThePassword()
         {
             Ui.Reset();
-            Assert.False(GlobalUserManager.Instance.Login("garretor", "garretor12"));
-            Assert.False(GlobalUserManager.Instance.Login("nobody", "garretor123"));
+            Assert.False(Ui.Login("garretor", "garretor12"));
+            Assert.False(Ui.Login("nobody", "garretor123"));
             Assert.Null(GlobalUserManager.Instance.CurrentUserInfo);
-            Assert.True(GlobalUserManager.Instance.Login("garretor", "garretor123"));
+            Assert.True(Ui.Login("garretor", "garretor123"));
             Assert.Equal(RoleType.SuperAdmin, GlobalUserManager.Instance.CurrentUserInfo.Role);
             Assert.NotEqual(DateTime.MinValue, Users.UserNameExist("garretor").Result.LastLogin);
         }
@@ -29,8 +29,8 @@ namespace Garretor.User.UI.Tests
             Assert.Equal(ResetResultType.Mismatch, Users.CurrentUserPasswordReset(me, "abcd1234", "wrong").Result);
             Assert.Equal(ResetResultType.Error, Users.CurrentUserPasswordReset(new Entities.UserInfo { Username = "nobody" }, "abcd1234", "garretor123").Result);
             Assert.Equal(ResetResultType.Success, Users.CurrentUserPasswordReset(me, "abcd1234", "garretor123").Result);
-            GlobalUserManager.Instance.Logout();
-            Assert.True(GlobalUserManager.Instance.Login("garretor", "abcd1234"));
+            Ui.Logout();
+            Assert.True(Ui.Login("garretor", "abcd1234"));
             Assert.Equal(RoleType.SuperAdmin, GlobalUserManager.Instance.CurrentUserInfo.Role);
         }
 

@@ -43,9 +43,9 @@ namespace Garretor.User.UI.Tests
             Assert.Equal(Message("ResultMessageWarning1"), Set(form, "garretor123", "abcd1234", "abcd1234"));
             Ui.WaitUntil(() => !form.Visible);
 
-            GlobalUserManager.Instance.Logout();
-            Assert.False(GlobalUserManager.Instance.Login("garretor", "garretor123"));
-            Assert.True(GlobalUserManager.Instance.Login("garretor", "abcd1234"));
+            Ui.Logout();
+            Assert.False(Ui.Login("garretor", "garretor123"));
+            Assert.True(Ui.Login("garretor", "abcd1234"));
         }
 
         [Fact]
@@ -72,13 +72,13 @@ namespace Garretor.User.UI.Tests
             Ui.Reset();
             Ui.Click(Ui.Main, "btnPasswordReset");
             Assert.Equal(Message("LoadingMessageWarning1"), Ui.Answer());
-            Ui.WaitUntil(() => Application.OpenForms.Count == 1);
+            Ui.WaitUntil(() => Ui.Windows().Length == 1);
 
             Ui.Reset("garretor", "garretor123");
             Ui.Setting("UserManagedBy", "Head office");
             Ui.Click(Ui.Main, "btnPasswordReset");
             Assert.Equal(Message("LoadingMessageWarning1"), Ui.Answer());
-            Ui.WaitUntil(() => Application.OpenForms.Count == 1);
+            Ui.WaitUntil(() => Ui.Windows().Length == 1);
         }
 
         [Fact]

@@ -7,7 +7,11 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Garretor.Dispenser.Extensions;
+using Garretor.User.Entities.User;
+using Garretor.User.Enums;
 using Garretor.User.Example;
+using Garretor.User.Extensions;
 using Garretor.Windows.Themes;
 using Xunit;
 
@@ -21,6 +25,11 @@ namespace Garretor.User.UI.Tests
         public static readonly string BaseDir = AppDomain.CurrentDomain.BaseDirectory;
         public static FrmMain Main { get; private set; }
 
+        /// <summary>
+        /// Exceptions that reached the UI thread's message loop.
+        /// </summary>
+        public static readonly System.Collections.Concurrent.ConcurrentBag<Exception> Errors = new System.Collections.Concurrent.ConcurrentBag<Exception>();
+
         static Ui()
         {
             // The UI thread may not touch this class until its static constructor has ended.
@@ -28,6 +37,7 @@ namespace Garretor.User.UI.Tests
             FrmMain main = null;
             var thread = new Thread(() =>
             {
+                Application.ThreadException += (s, e) => Errors.Add(e.Exception);
                 main = new FrmMain();
                 main.Shown += (s, e) => ready.Set();
                 Application.Run(main);
@@ -46,18 +56,25 @@ namespace Garretor.User.UI.Tests
         {
             Run(() =>
             {
-                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f != Main).ToList())
+                foreach (var form in Windows().Where(f => f != Main))
                 {
                     form.Close();
                 }
                 GlobalUserManager.Instance.Logout();
             });
-            WaitUntil(() => Application.OpenForms.Count == 1);
+            WaitUntil(() => Windows().Length == 1);
             Setting("UserManagedBy", "");
             File.Copy(Path.Combine(BaseDir, "Data", "UserData.shipped.json"), Path.Combine(BaseDir, "Data", "UserData.json"), true);
             if (username != null)
-                Assert.True(GlobalUserManager.Instance.Login(username, password));
+                Assert.True(Login(username, password));
         }
+
+        /// <summary>
+        /// Signs in on the UI thread, as the host does.
+        /// </summary>
+        public static bool Login(string username, string password) => Run(() => GlobalUserManager.Instance.Login(username, password));
+
+        public static void Logout() => Run(() => GlobalUserManager.Instance.Logout());
 
         public static void Setting(string key, string value)
         {
@@ -66,6 +83,11 @@ namespace Garretor.User.UI.Tests
             var config = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system);
             config.AppSettings.Settings[key].Value = value;
         }
+
+        /// <summary>
+        /// The windows a person sees: under Mono a closed form may stay a while in Application.OpenForms.
+        /// </summary>
+        public static Form[] Windows() => Run(() => Application.OpenForms.Cast<Form>().Where(f => !f.IsDisposed && f.Visible).ToArray());
 
         public static void Run(Action action) => Main.Invoke(action);
 
@@ -91,16 +113,30 @@ namespace Garretor.User.UI.Tests
             var end = DateTime.Now.AddMilliseconds(milliseconds);
             while (!Run(condition))
             {
-                Assert.True(DateTime.Now < end, "timed out");
+                Assert.True(Errors.IsEmpty, string.Join("\n", Errors));
+                Assert.True(DateTime.Now < end, "timed out; open: " + Run(() => string.Join(", ", Windows().Select(f => f.GetType().Name))));
                 Thread.Sleep(20);
             }
         }
 
-        public static T WaitForm<T>() where T : Form
+        public static T WaitForm<T>(Func<T, bool> match = null) where T : Form
         {
             T form = null;
-            WaitUntil(() => (form = Application.OpenForms.OfType<T>().LastOrDefault()) != null);
+            WaitUntil(() => (form = Windows().OfType<T>().LastOrDefault(f => match == null || match(f))) != null);
             return form;
+        }
+
+        /// <summary>
+        /// Answers the next file dialog with the path, as a person types it and clicks Save or Open.
+        /// </summary>
+        public static void ChooseFile(string path)
+        {
+            var dialog = WaitForm<Form>(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+            Run(() =>
+            {
+                dialog.ActiveControl.Text = path;
+                ((Button)dialog.AcceptButton).PerformClick();
+            });
         }
 
         /// <summary>
@@ -111,7 +147,7 @@ namespace Garretor.User.UI.Tests
             var box = WaitForm<ThemeMessageBox>();
             var text = Run(() => box.Message);
             Run(() => box.DialogResult = result);
-            WaitUntil(() => !Application.OpenForms.OfType<ThemeMessageBox>().Contains(box));
+            WaitUntil(() => !Windows().Contains(box));
             return text;
         }
 
@@ -134,6 +170,24 @@ namespace Garretor.User.UI.Tests
                 keybd_event(key, 0, 2, 0);
             }
         }
+
+        /// <summary>
+        /// Stores a user with the password text that the user management writes.
+        /// </summary>
+        public static void AddUser(string username, RoleType role, string card = "")
+        {
+            var time = DateTime.Now;
+            ((IUserManagerInternal)GlobalUserManager.Instance).InsertUser(new UserEntity
+            {
+                Username = username,
+                Dicname = "Dic" + username,
+                UserCard = card,
+                Password = ((short)role + "#pass1234#0").DesEncrypt(time.ToGregorianDateTimeString("yyyyMMddHHmmss")),
+                PasswordChange = time
+            }).Wait();
+        }
+
+        public static UserEntity User(string username) => ((IUserManagerInternal)GlobalUserManager.Instance).UserNameExist(username).Result;
 
         public static string Text(params string[] path) => Internationalization.GlobalInternationalizationManager.Language.Get(path);
 

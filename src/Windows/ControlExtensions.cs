@@ -6,12 +6,14 @@ using Garretor.Windows.Themes;
 namespace System.Windows.Forms
 {
     /// <summary>
-    /// 在控件的界面线程上执行
+    /// 在控件的界面线程上执行；已释放的控件不再执行
     /// </summary>
     public static class ControlExtensions
     {
         public static void Invoke(this Control control, Action action)
         {
+            if (control.IsDisposed)
+                return;
             if (control.InvokeRequired)
                 control.Invoke((Delegate)action);
             else
@@ -20,7 +22,8 @@ namespace System.Windows.Forms
 
         public static void BeginInvoke(this Control control, Action action)
         {
-            control.BeginInvoke((Delegate)action);
+            if (!control.IsDisposed)
+                control.BeginInvoke((Delegate)action);
         }
     }
 }

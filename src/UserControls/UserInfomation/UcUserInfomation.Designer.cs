@@ -70,7 +70,7 @@ namespace Garretor.User.UI.UserControls.UserInfomation
             this.tlpUserInfomation.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.tlpUserInfomation.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.tlpUserInfomation.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tlpUserInfomation.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tlpUserInfomation.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 50F));
             this.tlpUserInfomation.TabIndex = 0;
             // 
             // lblUsername
@@ -178,7 +178,7 @@ namespace Garretor.User.UI.UserControls.UserInfomation
             // 
             // btnOK
             // 
-            this.btnOK.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.btnOK.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnOK.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.btnOK.Margin = new System.Windows.Forms.Padding(15, 5, 15, 5);
             this.btnOK.Name = "btnOK";
@@ -190,7 +190,7 @@ namespace Garretor.User.UI.UserControls.UserInfomation
             // 
             // btnCancel
             // 
-            this.btnCancel.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.btnCancel.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnCancel.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.btnCancel.Margin = new System.Windows.Forms.Padding(15, 5, 15, 5);
             this.btnCancel.Name = "btnCancel";

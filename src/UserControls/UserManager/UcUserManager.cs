@@ -190,6 +190,8 @@ namespace Garretor.User.UI.UserControls.UserManager
                 return;
             }
             ParentForm.Close();
+            // 关闭被拒绝的窗体会清除状态，而先打开的窗体仍然可见
+            UserManagerVisible = true;
             new ThemeMessageBox().Show(GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "MessageWarning4", "Message"),
                 GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "MessageWarning4", "Title"), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
