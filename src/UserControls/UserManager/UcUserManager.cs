@@ -739,7 +739,7 @@ namespace Garretor.User.UI.UserControls.UserManager
                                 //检测账户名称是否存在，检测卡号是否存在
                                 if (existUser == null && existCard == null)
                                 {
-                                    if (role < (short)GlobalUserManager.Instance.CurrentUserInfo.Role)
+                                    if (role > 0 && role < (short)GlobalUserManager.Instance.CurrentUserInfo.Role)
                                     {
                                         await ((IUserManagerInternal)GlobalUserManager.Instance).InsertUser(new UserEntity
                                         {
