@@ -47,6 +47,8 @@ namespace Garretor.User.UI.Tests
             thread.Start();
             ready.Wait();
             Main = main;
+            // A modal window still open on the UI thread would keep the test host from ending.
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => Run(Application.Exit);
         }
 
         /// <summary>
