@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Garretor.Internationalization;
 using Garretor.User.UI.Forms.Login;
 using Garretor.User.UI.UserControls.Components;
 using Xunit;
@@ -88,13 +87,13 @@ namespace Garretor.User.UI.Tests
             var form = Open();
             try
             {
-                Ui.Run(() => Ui.Main.Controls.Find("cbbLanguage", true)[0].Text = "en-US");
+                Ui.Language("en-US");
                 Assert.Equal("Password reset", Ui.Run(() => form.Text));
                 Assert.Equal("Set", Ui.Run(() => ((Button)Ui.Field(form, "btnSet")).Text));
             }
             finally
             {
-                Ui.Run(() => GlobalInternationalizationManager.Language.SetLanguage("zh-CN"));
+                Ui.Language("zh-CN");
             }
             Assert.Equal("密码重置", Ui.Run(() => form.Text));
         }

@@ -78,6 +78,11 @@ namespace Garretor.User.UI.Tests
 
         public static void Logout() => Run(() => GlobalUserManager.Instance.Logout());
 
+        /// <summary>
+        /// Chooses the language in the example's main window.
+        /// </summary>
+        public static void Language(string name) => Run(() => Main.Controls.Find("cbbLanguage", true)[0].Text = name);
+
         public static void Setting(string key, string value)
         {
             // Mono rereads no configuration file: the setting is changed in the configuration it holds.

@@ -245,5 +245,33 @@ namespace Garretor.User.UI.Tests
                 }
             }
         }
+        [Fact]
+        public void SwitchingTheLanguageRereadsTheTextsAndRoleNames()
+        {
+            Ui.Reset("garretor", "garretor123");
+            Ui.AddUser("normal1", RoleType.NormalUser);
+            var control = Open();
+            Ui.Language("en-US");
+            try
+            {
+                Assert.Equal("Search", Ui.Run(() => ((Button)Ui.Field(control, "btnSearch")).Text));
+                Assert.Equal(new[] { "0:All roles", "1:Normal user" }, Ui.Run(() => ((ComboBox)Ui.Field(control, "cbbRole")).Items
+                    .Cast<System.Collections.Generic.KeyValuePair<string, short>>().Take(2).Select(i => i.Key).ToArray()));
+                Ui.Click(control, "btnSearch");
+                Ui.WaitUntil(() => Grid(control).Rows.Cast<DataGridViewRow>().Any(r => ((UserInfo)r.DataBoundItem).RoleTxt == "Normal user"));
+            }
+            finally
+            {
+                Ui.Language("zh-CN");
+            }
+        }
+
+        [Fact]
+        public void BothLanguageFilesHoldTheSameTexts()
+        {
+            string Paths(string language) => string.Join("\n", Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(Ui.BaseDir, "Language", language + ".json")))
+                .Descendants().OfType<Newtonsoft.Json.Linq.JValue>().Select(v => v.Path).OrderBy(p => p));
+            Assert.Equal(Paths("zh-CN"), Paths("en-US"));
+        }
     }
 }
