@@ -152,7 +152,7 @@ namespace Garretor.User.UI.Tests
         public static string Answer(DialogResult result = DialogResult.OK)
         {
             var box = WaitForm<ThemeMessageBox>();
-            var text = Run(() => box.Message);
+            var text = Run(() => box.Controls.OfType<Label>().Single().Text);
             Run(() => box.DialogResult = result);
             WaitUntil(() => !Windows().Contains(box));
             return text;

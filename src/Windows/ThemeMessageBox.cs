@@ -12,11 +12,6 @@ namespace Garretor.Windows.Themes
         private readonly PictureBox picIcon = new PictureBox { Dock = DockStyle.Left, Width = 48, SizeMode = PictureBoxSizeMode.CenterImage };
         private readonly FlowLayoutPanel pnlButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft };
 
-        /// <summary>
-        /// 显示的消息
-        /// </summary>
-        public string Message => lblMessage.Text;
-
         public ThemeMessageBox()
         {
             FormBorderStyle = FormBorderStyle.FixedDialog;

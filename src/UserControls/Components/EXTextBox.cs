@@ -25,7 +25,6 @@ namespace Garretor.User.UI.UserControls.Components
             Controls.Add(picKeyboard);
             textBox.KeyPress += (s, e) => OnKeyPress(e);
             textBox.KeyUp += (s, e) => OnKeyUp(e);
-            textBox.TextChanged += (s, e) => OnTextChanged(e);
             picKeyboard.Click += PicKeyboard_Click;
             picPasswordShow.Click += (s, e) => SetPasswordShown(textBox.UseSystemPasswordChar);
         }
