@@ -96,6 +96,8 @@ namespace Garretor.User.UI.Tests
                 Ui.Language("zh-CN");
             }
             Assert.Equal("密码重置", Ui.Run(() => form.Text));
+            Ui.Run(() => form.Close());
+            Assert.DoesNotContain(form, Ui.LanguageListeners());
         }
     }
 }

@@ -196,6 +196,13 @@ namespace Garretor.User.UI.Tests
 
         public static UserEntity User(string username) => ((IUserManagerInternal)GlobalUserManager.Instance).UserNameExist(username).Result;
 
+        /// <summary>
+        /// The objects that listen for a language switch.
+        /// </summary>
+        public static object[] LanguageListeners() =>
+            (typeof(Internationalization.LanguageManager).GetField("OnLanguageChanged", BindingFlags.NonPublic | BindingFlags.Instance)
+                .GetValue(Internationalization.GlobalInternationalizationManager.Language) as Delegate)?.GetInvocationList().Select(d => d.Target).ToArray() ?? new object[0];
+
         public static string Text(params string[] path) => Internationalization.GlobalInternationalizationManager.Language.Get(path);
 
         public static object Field(object target, string name) =>

@@ -264,6 +264,8 @@ namespace Garretor.User.UI.Tests
             {
                 Ui.Language("zh-CN");
             }
+            Ui.Run(() => control.ParentForm.Close());
+            Assert.DoesNotContain(control, Ui.LanguageListeners());
         }
 
         [Fact]

@@ -63,8 +63,9 @@ namespace Garretor.User.UI.Forms.Login
                     int y = frmParent.Location.Y + (frmParent.Height - Height) / 2;
                     Location = new Point(x, y);
                     // Subscribing lets every later language change reread all texts through
-                    // SetView.
+                    // SetView, until the dialog closes.
                     GlobalInternationalizationManager.Language.OnLanguageChanged += Language_OnLanguageChanged;
+                    FormClosed += (s, args) => GlobalInternationalizationManager.Language.OnLanguageChanged -= Language_OnLanguageChanged;
                     SetView();
                 }
             }

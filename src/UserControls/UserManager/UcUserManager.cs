@@ -254,6 +254,7 @@ namespace Garretor.User.UI.UserControls.UserManager
             UserManagerVisible = false;
             GlobalUserManager.Instance.OnUserLoginChanged -= Instance_OnUserLoginChanged;
             GlobalUserManager.Instance.OnUserLogoutChanged -= Instance_OnUserLogoutChanged;
+            GlobalInternationalizationManager.Language.OnLanguageChanged -= Language_OnLanguageChanged;
 
             await Task.Run(() =>
             {
