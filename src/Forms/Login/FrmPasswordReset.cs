@@ -42,7 +42,7 @@ namespace Garretor.User.UI.Forms.Login
                 if (!permission.Item1)
                 {
                     this.Close();
-                    new ThemeMessageBox().Show(string.Format(GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "LoadingMessageWarning1", "Message" }), GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "LoadingMessageWarning1", "Title" }), permission.Item2), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    new ThemeMessageBox().Show(string.Format(GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "LoadingMessageWarning1", "Message" }), permission.Item2), GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "LoadingMessageWarning1", "Title" }), MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
                 else
                 {
