@@ -203,6 +203,22 @@ namespace Garretor.User.UI.Tests
             (typeof(Internationalization.LanguageManager).GetField("OnLanguageChanged", BindingFlags.NonPublic | BindingFlags.Instance)
                 .GetValue(Internationalization.GlobalInternationalizationManager.Language) as Delegate)?.GetInvocationList().Select(d => d.Target).ToArray() ?? new object[0];
 
+        /// <summary>
+        /// Runs an action with the check that throws when a control is touched from another thread than its own.
+        /// </summary>
+        public static void CrossThreadChecked(Action action)
+        {
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
+        }
+
         public static string Text(params string[] path) => Internationalization.GlobalInternationalizationManager.Language.Get(path);
 
         public static object Field(object target, string name) =>

@@ -191,25 +191,50 @@ namespace Garretor.User.UI.Tests
             Ui.Reset("garretor", "garretor123");
             Ui.AddUser("normal1", RoleType.NormalUser, "card1");
             Ui.AddUser("normal2", RoleType.NormalUser);
+            Ui.AddUser("admin1", RoleType.Admin);
+            Ui.AddUser("admin2", RoleType.Admin);
             var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dat");
             var control = Open();
             Ui.Click(control, "btnExport");
             Ui.ChooseFile(file);
             Assert.Equal(Message("MessageWarning15"), Ui.Answer());
 
+            Select(control, "normal1", "admin2");
+            Ui.Click(control, "btnDel");
+            Ui.Answer(DialogResult.Yes);
+            Ui.Answer();
+            AssertRows(control, "garretor", "normal2", "admin1");
+            var garretor = Ui.User("garretor");
+            // An Admin brings back only the users below Admin.
+            Ui.Logout();
+            Ui.Answer();
+            Assert.True(Ui.Login("admin1", "pass1234"));
+            control = Open();
+            Search(control, short.MaxValue, "normal2");
+            Ui.CrossThreadChecked(() =>
+            {
+                Ui.Click(control, "btnImport");
+                Ui.ChooseFile(file);
+                Assert.Equal(Message("MessageWarning17"), Ui.Answer());
+            });
+            AssertRows(control, "garretor", "normal1", "normal2");
+            Assert.Null(Ui.User("admin2"));
+            Assert.Equal("card1", Ui.User("normal1").UserCard);
+            Assert.Equal(garretor.LastLogin, Ui.User("garretor").LastLogin);
+            Assert.Equal(new[] { "normal1" }, Users.GetModifyLogList().Result.Where(l => l.UserModify == (ushort)ModifyType.New).Select(l => l.TargetUser));
+
+            // While another program holds the data file, the import is not reported as done.
             Select(control, "normal1");
             Ui.Click(control, "btnDel");
             Ui.Answer(DialogResult.Yes);
             Ui.Answer();
-            AssertRows(control, "garretor", "normal2");
-            var garretor = Ui.User("garretor");
-            Ui.Click(control, "btnImport");
-            Ui.ChooseFile(file);
-            Assert.Equal(Message("MessageWarning17"), Ui.Answer());
-            AssertRows(control, "garretor", "normal1", "normal2");
-            Assert.Equal("card1", Ui.User("normal1").UserCard);
-            Assert.Equal(garretor.LastLogin, Ui.User("garretor").LastLogin);
-            Assert.Equal(new[] { "normal1" }, Users.GetModifyLogList().Result.Where(l => l.UserModify == (ushort)ModifyType.New).Select(l => l.TargetUser));
+            using (new FileStream(Path.Combine(Ui.BaseDir, "Data", "UserData.json"), FileMode.Open, FileAccess.Read, FileShare.None))
+            {
+                Ui.Click(control, "btnImport");
+                Ui.ChooseFile(file);
+                Assert.NotEqual(Message("MessageWarning17"), Ui.Answer());
+            }
+            Assert.Null(Ui.User("normal1"));
 
             File.WriteAllText(file, "this is not an export of the user management");
             Ui.Click(control, "btnImport");

@@ -627,7 +627,7 @@ namespace Garretor.User.UI.UserControls.UserManager
             var readdatas = new byte[bufflength];
             fileStream.Read(readdatas, 0, readdatas.Length);
             fileStream.Close();
-            await Task.Run(() =>
+            await Task.Run(async () =>
             {
                 try
                 {
@@ -649,10 +649,12 @@ namespace Garretor.User.UI.UserControls.UserManager
                         var finalList = entitys.GroupBy(u => u.Username)
                             .Where(u => u.Count() <= 1)
                             .Select(u => u.First()).ToList();
-                        finalList.ForEach(async user =>
+                        foreach (var user in finalList)
                         {
                             var result = await ((IUserManagerInternal)GlobalUserManager.Instance).UserNameExist(user.Username);
-                            if (result == null)
+                            //权限需低于当前用户
+                            var fields = GlobalUserManager.PasswordFields(user);
+                            if (result == null && fields != null && short.TryParse(fields[0], out short role) && role > 0 && role < (short)GlobalUserManager.Instance.CurrentUserInfo.Role)
                             {
                                 await ((IUserManagerInternal)GlobalUserManager.Instance).InsertUser(user);
                                 await ((IUserManagerInternal)GlobalUserManager.Instance).InsertModifyLog(new UserModifyLog()
@@ -664,7 +666,7 @@ namespace Garretor.User.UI.UserControls.UserManager
                                     ModifyItems = string.Format(GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UserModifyLog), "ImportNew"), user.Username)
                                 });
                             }
-                        });
+                        }
                     }
 
                     return (true, GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "MessageWarning17", "Message"));
@@ -687,7 +689,7 @@ namespace Garretor.User.UI.UserControls.UserManager
                 txtInfo.Text = string.Empty;
                 btnSearch_Click(btnSearch, new EventArgs());
                 this.ShowMsg(result.Result.Item2, GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "MessageWarning17", "Title"), MessageBoxButtons.OK, MessageBoxIcon.Information);
-            });
+            }, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         /// <summary>
