@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Garretor.Dispenser.Extensions;
@@ -58,11 +59,24 @@ namespace Garretor.User.UI.Tests
             ExcelExtension.Export(file, table, 3);
 
             var manager = UserManagerTests.Open();
-            Ui.Click(manager, "btnImport");
-            Ui.ChooseFile(file);
-            var expected = string.Format(Text("MessageWarning19", "Content1"), "2,3,4,5,6")
-                + string.Concat(Enumerable.Range(2, 6).Select(i => Text("MessageWarning19", "Content" + i)));
-            Assert.Equal(expected, Ui.Answer());
+            // A machine whose calendar is not the Gregorian one.
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("th-TH");
+            try
+            {
+                Ui.Run(() => ((System.Windows.Forms.TextBox)Ui.Field(manager, "txtInfo")).Text = "garretor");
+                Ui.CrossThreadChecked(() =>
+                {
+                    Ui.Click(manager, "btnImport");
+                    Ui.ChooseFile(file);
+                    var expected = string.Format(Text("MessageWarning19", "Content1"), "2,3,4,5,6")
+                        + string.Concat(Enumerable.Range(2, 6).Select(i => Text("MessageWarning19", "Content" + i)));
+                    Assert.Equal(expected, Ui.Answer());
+                });
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = null;
+            }
             UserManagerTests.AssertRows(manager, "garretor", "bob01", "fay01");
             var bob = Ui.User("bob01");
             Assert.Equal(new[] { "Bob", "c1", "G1|G2", "first" }, new[] { bob.Dicname, bob.UserCard, bob.MachineGroup, bob.Remark });

@@ -734,7 +734,7 @@ namespace Garretor.User.UI.UserControls.UserManager
                                 var randomNumber = NextSecureNumber(10000000, 99999999);
                                 var randomstr = randomNumber.ToString();
                                 DateTime createTime = DateTime.Now;
-                                var iKey = createTime.ToString("yyyyMMddHHmmss");
+                                var iKey = createTime.ToGregorianDateTimeString("yyyyMMddHHmmss");
                                 var defaultOrg = role + "#" + randomstr + "#" + 0;
                                 var defaultPassword = (defaultOrg).DesEncrypt(iKey);
                                 var existUser = await ((IUserManagerInternal)GlobalUserManager.Instance).UserNameExist(username);
@@ -807,7 +807,7 @@ namespace Garretor.User.UI.UserControls.UserManager
                     new ThemeMessageBox().Show(GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "MessageWarning21", "Message"),
                         GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "MessageWarning21", "Title"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-            });
+            }, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         /// <summary>
