@@ -575,10 +575,11 @@ namespace Garretor.User.UI.UserControls.UserManager
                         }
                         var standard = data.DesEncrypt(iKey);
                         byte[] bytes = Encoding.UTF8.GetBytes(standard.Insert(standard.Length - 2, tempkey));
-                        var fileStream = new FileStream(fileDialog.FileName, FileMode.Create, FileAccess.ReadWrite);
-                        fileStream.Write(bytes, 0, bytes.Length);
-                        fileStream.Flush();
-                        fileStream.Close();
+                        using (var fileStream = new FileStream(fileDialog.FileName, FileMode.Create, FileAccess.ReadWrite))
+                        {
+                            fileStream.Write(bytes, 0, bytes.Length);
+                            fileStream.Flush();
+                        }
                         return GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "MessageWarning15", "Message");
                     }
                     catch (Exception ex)
