@@ -66,8 +66,8 @@ namespace Garretor.User.UI.Forms.Components
         /// </summary>
         public void KeyboardCharChange()
         {
-            // Shift takes precedence over Caps Lock: under Shift every letter shows upper case
-            // whatever Caps is.
+            // Under Shift the letters show the opposite case of Caps Lock, as Shift with Caps
+            // Lock types lower case.
             if (IsShiftPressDown)
             {
                 //shift键是否按下
@@ -97,7 +97,7 @@ namespace Garretor.User.UI.Forms.Components
                 // any one is missing.
                 for (char i = 'A'; i <= 'Z'; i++)
                 {
-                    (base.Controls.Find("btn_" + i, true).First() as Button).Text = (base.Controls.Find("btn_" + i, true).First() as Button).Text.ToUpper();
+                    (base.Controls.Find("btn_" + i, true).First() as Button).Text = IsCapsPressDown ? (base.Controls.Find("btn_" + i, true).First() as Button).Text.ToLower() : (base.Controls.Find("btn_" + i, true).First() as Button).Text.ToUpper();
                 }
             }
             else
