@@ -49,6 +49,17 @@ namespace Garretor.User.UI.Tests
             });
         }
 
+        /// <summary>
+        /// Selects the users, clicks the button, confirms, and returns the text of the message that follows.
+        /// </summary>
+        internal static string Confirm(UcUserManager control, string button, params string[] usernames)
+        {
+            Select(control, usernames);
+            Ui.Click(control, button);
+            Ui.Answer(DialogResult.Yes);
+            return Ui.Answer();
+        }
+
         private static void Search(UcUserManager control, short role, string text)
         {
             Ui.Run(() =>
@@ -169,10 +180,7 @@ namespace Garretor.User.UI.Tests
             Ui.AddUser("manager1", RoleType.Manager, "card2");
             var before = Ui.User("normal1");
             var control = Open();
-            Select(control, "normal1", "manager1");
-            Ui.Click(control, "btnReset");
-            Ui.Answer(DialogResult.Yes);
-            Assert.Equal(Message("MessageWarning14"), Ui.Answer());
+            Assert.Equal(Message("MessageWarning14"), Confirm(control, "btnReset", "normal1", "manager1"));
 
             var after = Ui.User("normal1");
             Assert.Equal(string.Empty, after.UserCard);
@@ -199,10 +207,7 @@ namespace Garretor.User.UI.Tests
             Ui.ChooseFile(file);
             Assert.Equal(Message("MessageWarning15"), Ui.Answer());
 
-            Select(control, "normal1", "admin2");
-            Ui.Click(control, "btnDel");
-            Ui.Answer(DialogResult.Yes);
-            Ui.Answer();
+            Confirm(control, "btnDel", "normal1", "admin2");
             AssertRows(control, "garretor", "normal2", "admin1");
             var garretor = Ui.User("garretor");
             // An Admin brings back only the users below Admin.
@@ -224,10 +229,7 @@ namespace Garretor.User.UI.Tests
             Assert.Equal(new[] { "normal1" }, Users.GetModifyLogList().Result.Where(l => l.UserModify == (ushort)ModifyType.New).Select(l => l.TargetUser));
 
             // While another program holds the data file, the import is not reported as done.
-            Select(control, "normal1");
-            Ui.Click(control, "btnDel");
-            Ui.Answer(DialogResult.Yes);
-            Ui.Answer();
+            Confirm(control, "btnDel", "normal1");
             using (new FileStream(Path.Combine(Ui.BaseDir, "Data", "UserData.json"), FileMode.Open, FileAccess.Read, FileShare.None))
             {
                 Ui.Click(control, "btnImport");

@@ -16,15 +16,9 @@ namespace Garretor.User.UI.Tests
             Ui.AddUser("normal1", RoleType.NormalUser);
             Ui.AddUser("normal2", RoleType.NormalUser);
             var manager = UserManagerTests.Open();
-            UserManagerTests.Select(manager, "normal1");
-            Ui.Click(manager, "btnDel");
-            Ui.Answer(DialogResult.Yes);
-            Ui.Answer();
+            UserManagerTests.Confirm(manager, "btnDel", "normal1");
             UserManagerTests.AssertRows(manager, "garretor", "normal2");
-            UserManagerTests.Select(manager, "normal2");
-            Ui.Click(manager, "btnReset");
-            Ui.Answer(DialogResult.Yes);
-            Ui.Answer();
+            UserManagerTests.Confirm(manager, "btnReset", "normal2");
 
             Ui.Click(manager, "btnMRGLog");
             var form = Ui.WaitForm<FrmPopupBase<UcUserModifyLog>>();
