@@ -73,9 +73,7 @@ namespace Garretor.User.UI.Forms.Login
 
         private void SetView()
         {
-            if (this == null)
-                return;
-            System.Windows.Forms.ControlExtensions.Invoke(this, new Action(() =>
+            this.Invoke(() =>
             {
                 this.Text = GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "Title" });//"密码重置";
                 label1.Text = GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "label1" });//"新密码(New Password)";
@@ -84,7 +82,7 @@ namespace Garretor.User.UI.Forms.Login
                 label4.Text = GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "label4" });//"注意：密码需大于6位，小于或等于15位，由字母与数字组合";
                 btnSet.Text = GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "btnSet" });//"提交设置";
                 btnClear.Text = GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "btnClear" });//"清空输入";
-            }));
+            });
         }
 
         private void Language_OnLanguageChanged(object sender, string e)

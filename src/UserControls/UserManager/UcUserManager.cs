@@ -121,8 +121,6 @@ namespace Garretor.User.UI.UserControls.UserManager
         /// </summary>
         private void SetView()
         {
-            if (this == null)
-                return;
             this.Invoke(() =>
             {
                 btnSearch.Text = GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), nameof(btnSearch));
@@ -203,8 +201,6 @@ namespace Garretor.User.UI.UserControls.UserManager
         /// <param name="e"></param>
         private void Instance_OnUserLoginChanged(object sender, UserInfo e)
         {
-            if (this == null)
-                return;
             this.BeginInvoke(() =>
             {
                 if (ParentForm == null)
@@ -212,13 +208,11 @@ namespace Garretor.User.UI.UserControls.UserManager
                 if (ParentForm.IsDisposed)
                     return;
 
-                if (!(e.Role <= RoleType.Manager)) return;
+                if (e.Role > RoleType.Manager) return;
 
                 ParentForm.Close();
                 new ThemeMessageBox().Show(GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "MessageWarning5", "Message"),
                     GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "MessageWarning5", "Title"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-
-                return;
             });
 
         }
@@ -230,8 +224,6 @@ namespace Garretor.User.UI.UserControls.UserManager
         /// <param name="e"></param>
         private void Instance_OnUserLogoutChanged(object sender, UserInfo e)
         {
-            if (this == null)
-                return;
             this.BeginInvoke(() =>
             {
                 if (ParentForm == null)
@@ -837,7 +829,7 @@ namespace Garretor.User.UI.UserControls.UserManager
                 {
                     filterUserInfos.InsertRange(0, userInfos);
                 }
-                this?.BeginInvoke(() =>
+                this.BeginInvoke(() =>
                 {
                     DgvMain.SuspendLayout();
                     DgvMain.DataSource = filterUserInfos;
@@ -855,7 +847,7 @@ namespace Garretor.User.UI.UserControls.UserManager
                 else
                 {
                     userInfos = await LoadDataListAsync();
-                    this?.BeginInvoke(() => DgvMain.Tag = userInfos);
+                    this.BeginInvoke(() => DgvMain.Tag = userInfos);
                 }
 
                 if (userInfos != null)
@@ -876,7 +868,7 @@ namespace Garretor.User.UI.UserControls.UserManager
                         {
                             filterUserInfos.InsertRange(0, filterUserInfos1.Distinct().ToArray());
                         }
-                        this?.BeginInvoke(() =>
+                        this.BeginInvoke(() =>
                         {
                             DgvMain.SuspendLayout();
                             DgvMain.DataSource = filterUserInfos;
