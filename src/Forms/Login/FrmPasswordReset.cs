@@ -33,7 +33,7 @@ namespace Garretor.User.UI.Forms.Login
             if (GlobalUserManager.Instance.CurrentUserInfo == null)
             {
                 this.Close();
-                new ThemeMessageBox().Show(GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "LoadingMessageWarning1", "Message" }), GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "LoadingMessageWarning1", "Title" }), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                new ThemeMessageBox().Show(GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "LoadingMessageWarning1", "Message"), GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "LoadingMessageWarning1", "Title"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             else
             {
@@ -42,7 +42,7 @@ namespace Garretor.User.UI.Forms.Login
                 if (!permission.Item1)
                 {
                     this.Close();
-                    new ThemeMessageBox().Show(string.Format(GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "LoadingMessageWarning1", "Message" }), permission.Item2), GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "LoadingMessageWarning1", "Title" }), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    new ThemeMessageBox().Show(string.Format(GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "LoadingMessageWarning1", "Message"), permission.Item2), GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "LoadingMessageWarning1", "Title"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
                 else
                 {
@@ -56,8 +56,7 @@ namespace Garretor.User.UI.Forms.Login
                     label4.Font = new Font(new FontFamily("宋体"), 9F);
                     //设置本窗体相对于父窗体为剧中显示
                     StartPosition = FormStartPosition.Manual;
-                    // Centres on the first open form. With the parent at X=100 and width 800, and
-                    // this form 284 wide, x = 100 + (800 - 284) / 2 = 358.
+                    // Centres on the first open form.
                     Form frmParent = Application.OpenForms[0];
                     int x = frmParent.Location.X + (frmParent.Width - Width) / 2;
                     int y = frmParent.Location.Y + (frmParent.Height - Height) / 2;
@@ -75,13 +74,13 @@ namespace Garretor.User.UI.Forms.Login
         {
             this.Invoke(() =>
             {
-                this.Text = GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "Title" });//"密码重置";
-                label1.Text = GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "label1" });//"新密码(New Password)";
-                label2.Text = GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "label2" });//"再次输入(Input Again)";
-                label3.Text = GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "label3" });//"原密码(Old Password)";
-                label4.Text = GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "label4" });//"注意：密码需大于6位，小于或等于15位，由字母与数字组合";
-                btnSet.Text = GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "btnSet" });//"提交设置";
-                btnClear.Text = GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "btnClear" });//"清空输入";
+                this.Text = GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "Title");//"密码重置";
+                label1.Text = GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "label1");//"新密码(New Password)";
+                label2.Text = GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "label2");//"再次输入(Input Again)";
+                label3.Text = GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "label3");//"原密码(Old Password)";
+                label4.Text = GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "label4");//"注意：密码需大于6位，小于或等于15位，由字母与数字组合";
+                btnSet.Text = GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "btnSet");//"提交设置";
+                btnClear.Text = GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "btnClear");//"清空输入";
             });
         }
 
@@ -109,7 +108,7 @@ namespace Garretor.User.UI.Forms.Login
             {
                 // Backspace is let through so entries can still be edited. Every other control or
                 // symbol character is dropped.
-                if ((int)e.KeyChar == (int)Keys.Back)
+                if (e.KeyChar == (char)Keys.Back)
                 {
                     e.Handled = false;
                 }
@@ -152,26 +151,26 @@ namespace Garretor.User.UI.Forms.Login
                 // accept more than the ASCII set the key filter allows.
                 if (!vaildate)
                 {
-                    new ThemeMessageBox().Show(GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "MessageWarning1", "Message" }), GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "MessageWarning1", "Title" }), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    new ThemeMessageBox().Show(GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "MessageWarning1", "Message"), GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "MessageWarning1", "Title"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     return;
                 }
                 // Length must exceed 6: a 6-character password is rejected, a 7-character one
                 // passes. This matches the red border rule in TxtPassword_KeyUp.
                 if (txtPassword1.Text.Length <= 6)
                 {
-                    new ThemeMessageBox().Show(GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "MessageWarning2", "Message" }), GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "MessageWarning2", "Title" }), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    new ThemeMessageBox().Show(GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "MessageWarning2", "Message"), GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "MessageWarning2", "Title"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     return;
                 }
                 // Rejects 16 or more characters, the same cap the key filter applies while typing.
                 if (txtPassword1.Text.Length > 15)
                 {
-                    new ThemeMessageBox().Show(GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "MessageWarning3", "Message" }), GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "MessageWarning3", "Title" }), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    new ThemeMessageBox().Show(GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "MessageWarning3", "Message"), GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "MessageWarning3", "Title"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     return;
                 }
                 //判断新密码是否和再次输入的密码是否一致，如果不一致则提示“两次输入的新密码不一致，请重新输入！”
                 if (txtPassword1.Text != txtPassword2.Text)
                 {
-                    new ThemeMessageBox().Show(GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "MessageWarning4", "Message" }), GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "MessageWarning4", "Title" }), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    new ThemeMessageBox().Show(GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "MessageWarning4", "Message"), GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "MessageWarning4", "Title"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     return;
                 }
                 // The new password is passed before the old one. The old one is sent without local
@@ -181,7 +180,7 @@ namespace Garretor.User.UI.Forms.Login
                 {
                     //密码重置成功时提示“密码重置成功！”。
                     case ResetResultType.Success:
-                        new ThemeMessageBox().Show(GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "ResultMessageWarning1", "Message" }), GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "ResultMessageWarning1", "Title" }), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        new ThemeMessageBox().Show(GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "ResultMessageWarning1", "Message"), GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "ResultMessageWarning1", "Title"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                         // Only success closes the dialog. Mismatch and Error leave it open with
                         // the entries kept so the operator can retry. Any other result value shows
                         // no message.
@@ -189,10 +188,10 @@ namespace Garretor.User.UI.Forms.Login
                         break;
                     //密码重置失败时提示“密码重置失败，原密码错误！”。
                     case ResetResultType.Mismatch:
-                        new ThemeMessageBox().Show(GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "ResultMessageWarning2", "Message" }), GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "ResultMessageWarning2", "Title" }), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        new ThemeMessageBox().Show(GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "ResultMessageWarning2", "Message"), GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "ResultMessageWarning2", "Title"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         break;
                     case ResetResultType.Error:
-                        new ThemeMessageBox().Show(GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "ResultMessageWarning3", "Message" }), GlobalInternationalizationManager.Language.Get(new[] { "garretor.dispenser.user", "FrmPasswordReset", "ResultMessageWarning3", "Title" }), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        new ThemeMessageBox().Show(GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "ResultMessageWarning3", "Message"), GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", "FrmPasswordReset", "ResultMessageWarning3", "Title"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         break;
                 }
             }
