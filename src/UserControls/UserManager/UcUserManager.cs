@@ -38,7 +38,7 @@ namespace Garretor.User.UI.UserControls.UserManager
         internal List<UserEntity> userEntities;
         // 権限数据字典
         internal Dictionary<string, int> userPairs = new Dictionary<string, int>();
-        // 权账户限字典
+        // 权限名称字典
         internal Dictionary<string, string> rolePairs = new Dictionary<string, string>();
 
         // 権限管理窗体可见状态
@@ -163,7 +163,6 @@ namespace Garretor.User.UI.UserControls.UserManager
                 }
                 cbbRole.DataSource = datasource;
                 tempsource.Clear();
-                tempsource = null;
                 rolePairs = GlobalInternationalizationManager.Language.Get<Dictionary<string, string>>("UserRoleType");
             });
         }
@@ -507,13 +506,10 @@ namespace Garretor.User.UI.UserControls.UserManager
                     {
                         if (users[i].Id > 0)
                         {
-                            var randomNumber = NextSecureNumber(10000000, 99999999);
-                            var randomstr = randomNumber.ToString();
                             users[i].PasswordChange = DateTime.Now;
                             var iKey = users[i].PasswordChange.ToGregorianDateTimeString("yyyyMMddHHmmss");
-                            var defaultOrg = (short)roles[i] + "#" + randomstr + "#" + 0;
-                            var defaultPassword = (defaultOrg).DesEncrypt(iKey);
-                            users[i].Password = defaultPassword;
+                            var defaultOrg = (short)roles[i] + "#" + NextSecureNumber(10000000, 99999999) + "#" + 0;
+                            users[i].Password = defaultOrg.DesEncrypt(iKey);
                             //解绑
                             users[i].UserCard = string.Empty;
                             await ((IUserManagerInternal)GlobalUserManager.Instance).UpdateUser(users[i]);
@@ -624,13 +620,13 @@ namespace Garretor.User.UI.UserControls.UserManager
             {
                 try
                 {
-                    var createKey = Encoding.UTF8.GetString(readdatas);
+                    var fileText = Encoding.UTF8.GetString(readdatas);
                     var iKey = string.Empty;
-                    var index = createKey.Substring(createKey.Length - 10, 8);
-                    var deVal = createKey.Remove(createKey.Length - 10, 8);
+                    var tempkey = fileText.Substring(fileText.Length - 10, 8);
+                    var deVal = fileText.Remove(fileText.Length - 10, 8);
                     for (int i = 0; i < 8; i++)
                     {
-                        iKey += ((byte)index[i]).ToString("x2");
+                        iKey += ((byte)tempkey[i]).ToString("x2");
                     }
                     var json = deVal.DesDecrypt(iKey);
                     //前とマッチ
@@ -724,12 +720,10 @@ namespace Garretor.User.UI.UserControls.UserManager
                                     .Replace("\n", "|")
                                     .ToUpper();
                                 string remark = row[5].ToString();
-                                var randomNumber = NextSecureNumber(10000000, 99999999);
-                                var randomstr = randomNumber.ToString();
                                 DateTime createTime = DateTime.Now;
                                 var iKey = createTime.ToGregorianDateTimeString("yyyyMMddHHmmss");
-                                var defaultOrg = role + "#" + randomstr + "#" + 0;
-                                var defaultPassword = (defaultOrg).DesEncrypt(iKey);
+                                var defaultOrg = role + "#" + NextSecureNumber(10000000, 99999999) + "#" + 0;
+                                var defaultPassword = defaultOrg.DesEncrypt(iKey);
                                 var existUser = await ((IUserManagerInternal)GlobalUserManager.Instance).UserNameExist(username);
                                 var existCard = await ((IUserManagerInternal)GlobalUserManager.Instance).UserCardExist(card);
                                 //检测账户名称是否存在，检测卡号是否存在
@@ -815,14 +809,12 @@ namespace Garretor.User.UI.UserControls.UserManager
             //获取数据源
             if (string.Empty == txtInfo.Text)
             {
-                var userInfos = await LoadDataListAsync();
                 //总的数据源
-                BindingCollection<UserInfo> resultUserInfos = userInfos;
+                var userInfos = await LoadDataListAsync();
                 BindingCollection<UserInfo> filterUserInfos = new BindingCollection<UserInfo>();
                 if (selectValue < short.MaxValue)
                 {
                     var templist = userInfos.Where(userinfo => userinfo.Role == (RoleType)selectValue);
-                    filterUserInfos.Clear();
                     filterUserInfos.InsertRange(0, templist);
                 }
                 else
@@ -833,7 +825,7 @@ namespace Garretor.User.UI.UserControls.UserManager
                 {
                     DgvMain.SuspendLayout();
                     DgvMain.DataSource = filterUserInfos;
-                    DgvMain.Tag = resultUserInfos;
+                    DgvMain.Tag = userInfos;
                     DgvMain.ResumeLayout();
                 });
             }
@@ -854,19 +846,18 @@ namespace Garretor.User.UI.UserControls.UserManager
                 {
                     if (userInfos.Count > 0)
                     {
-                        var filterUserInfos1 = userInfos.Where(userinfo =>
+                        var matchedUserInfos = userInfos.Where(userinfo =>
                         userinfo.Username.ToLower().Contains(txtInfo.Text.ToLower()) ||
                         userinfo.Dicname.ToLower().Contains(txtInfo.Text.ToLower()));
                         BindingCollection<UserInfo> filterUserInfos = new BindingCollection<UserInfo>();
                         if (selectValue < short.MaxValue)
                         {
-                            var templist = filterUserInfos1.Where(userinfo => userinfo.Role == (RoleType)selectValue);
-                            filterUserInfos.Clear();
+                            var templist = matchedUserInfos.Where(userinfo => userinfo.Role == (RoleType)selectValue);
                             filterUserInfos.InsertRange(0, templist.Distinct().ToArray());
                         }
                         else
                         {
-                            filterUserInfos.InsertRange(0, filterUserInfos1.Distinct().ToArray());
+                            filterUserInfos.InsertRange(0, matchedUserInfos.Distinct().ToArray());
                         }
                         this.BeginInvoke(() =>
                         {
@@ -886,7 +877,7 @@ namespace Garretor.User.UI.UserControls.UserManager
         /// <param name="e"></param>
         private void txtInfo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 btnSearch_Click(btnSearch, new EventArgs());
             }
@@ -905,12 +896,12 @@ namespace Garretor.User.UI.UserControls.UserManager
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 DataTable datatable = new DataTable();
-                datatable.Columns.Add(new DataColumn($"{GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "ExcelTemplate", "Col0")}"));
-                datatable.Columns.Add(new DataColumn($"{GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "ExcelTemplate", "Col1")}"));
-                datatable.Columns.Add(new DataColumn($"{GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "ExcelTemplate", "Col2")}"));
-                datatable.Columns.Add(new DataColumn($"{GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "ExcelTemplate", "Col3")}"));
-                datatable.Columns.Add(new DataColumn($"{GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "ExcelTemplate", "Col4")}"));
-                datatable.Columns.Add(new DataColumn($"{GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "ExcelTemplate", "Col5")}"));
+                datatable.Columns.Add(new DataColumn(GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "ExcelTemplate", "Col0")));
+                datatable.Columns.Add(new DataColumn(GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "ExcelTemplate", "Col1")));
+                datatable.Columns.Add(new DataColumn(GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "ExcelTemplate", "Col2")));
+                datatable.Columns.Add(new DataColumn(GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "ExcelTemplate", "Col3")));
+                datatable.Columns.Add(new DataColumn(GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "ExcelTemplate", "Col4")));
+                datatable.Columns.Add(new DataColumn(GlobalInternationalizationManager.Language.Get("garretor.dispenser.user", nameof(UcUserManager), "ExcelTemplate", "Col5")));
                 ExcelExtension.Export(saveFileDialog.FileName, datatable, 3, GlobalInternationalizationManager.Language.Get("UserRoleType", ((short)RoleType.NormalUser).ToString()),
                     GlobalInternationalizationManager.Language.Get("UserRoleType", ((short)RoleType.ConfidentialUser).ToString()),
                     GlobalInternationalizationManager.Language.Get("UserRoleType", ((short)RoleType.Manager).ToString()),
@@ -921,7 +912,7 @@ namespace Garretor.User.UI.UserControls.UserManager
         }
 
         /// <summary>
-        /// 跳转は管理日志
+        /// 跳转至管理日志
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
